@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using Syravia.MathLib;
+using UnityEngine;
+
+namespace Syravia.Terrain.chunk
+{
+    public class MoonSandBlock : BlockType
+    {
+        
+        private const byte SANDFALLDATA=64;
+        private const byte SANDSTOPDATA=0;
+
+        public MoonSandBlock(string name)
+            : base(name, true, false, true, false, false, true,
+                new BlockLight?(), 0, -1, 65, 64, 64, 64, 64, 64,
+                new BlockLight?(), 2, 10.0f, 1.0f, 10.0f, 10.0f, DigSound.Sand, true, false, Shape.Cube, true,
+                0, 0f, 0f, false, false, false, true, false, true)
+        {
+        }
+
+        public override void Tick(IWorld world, int x, int y, int z, System.Collections.Generic.Dictionary<Vector3i, Block> changes)
+        {
+            Fall(world, x, y, z, changes);
+
+            base.Tick(world, x, y, z, changes);
+        }
+
+        /// <summary>
+        /// Returns the same interval for every data value.
+        /// </summary>
+        public override float tickSchedule(byte data)
+        {
+
+            return 0.6f;
+            
+        }
+
+
+
+        public virtual void Fall(IWorld world, int x, int y, int z, System.Collections.Generic.Dictionary<Vector3i, Block> changes)
+        {
+            // Only data 64 falls; data 0 marks settled sand and makes the tick do nothing.
+            if (world[new Vector3i(x, y, z)].data == SANDFALLDATA) //this block can fall down
+            {
+
+                Block below = world[new Vector3i(x, y - 1, z)]; // cube below
+                Block above = world[new Vector3i(x, y + 1, z)];
+
+                // Setting sand above to the falling value lets a whole column drop, one block per
+                // tick from the bottom up.
+                if (above.type == BlockTypes.MoonSand) // push the above sand down
+                {
+                    
+                    changes[new Vector3i(x, y + 1, z)] = new Block(BlockTypes.MoonSand, SANDFALLDATA);
+                    
+                }
+
+                if (above.type == BlockTypes.Sand)
+                {
+                    changes[new Vector3i(x, y + 1, z)] = new Block(BlockTypes.Sand, SANDFALLDATA);
+                    
+                }
+                
+                if (below.type.air || below.type.liquid) // if there is air, move down one
+                {
+                    // A liquid below trades places with the sand; air below leaves an empty cell
+                    // behind.
+                    changes[new Vector3i(x, y, z)] = below.type.liquid ? new Block(below.type) : new Block(BlockTypes.None);
+                    changes[new Vector3i(x, y - 1, z)] = new Block(BlockTypes.MoonSand, SANDFALLDATA);
+                }
+                else
+                {
+                    // Resting on something solid settles the block so later ticks skip it.
+                    changes[new Vector3i(x, y, z)] = new Block(BlockTypes.MoonSand, SANDSTOPDATA);
+                    
+                }
+                
+            }
+        }
+
+        
+        
+    }
+}

@@ -1,0 +1,31 @@
+using Syravia.MathLib;
+using UnityEngine;
+
+namespace Syravia.Terrain.chunk
+{
+	
+	public class Nest : BlockType
+	{
+		
+        public Nest(string name)
+            : base(name, true, false, true, false, true, true,
+                         new BlockLight?(new BlockLight(0xF, 6 >> 1, 0xF, 6)), 2, 5, -1, -1, -1, -1, -1, -1,
+                         new BlockLight?(), 2, 4, 4, 4, 4, DigSound.Grass, false, false, Shape.Cube, true,
+                         0, 0f, 0f, false, false, false, false, false, false)
+			
+		{ }
+	
+		
+		
+		/// <summary>
+		/// Same fixed interval for every data value.
+		/// </summary>
+		public override float tickSchedule (byte data)
+		{
+
+			return 5;
+		}
+		
+		
+	}
+}

@@ -1,0 +1,38 @@
+using Syravia.MathLib;
+using Syravia.Terrain.chunk;
+using UnityEngine;
+
+namespace Syravia.Terrain.collider
+{
+    public class TerrainColliderHit
+    {
+        public Vector3i voxel; // voxel hit
+        public Block block; // block at voxel
+        public Vector3i normal; // normal of voxel
+        public Vector3 velocity; // velocity while colliding with the voxel
+        public Vector3 point; // point of collision
+        /// <summary>
+        /// True when the move started already inside the block, so normal and point may not
+        /// describe a real contact.
+        /// </summary>
+        public bool overlap; // botch, indicates we are already inside the block
+
+        public TerrainColliderHit(Vector3i voxel, Block block, Vector3i normal, Vector3 velocity, Vector3 point, bool overlap)
+        {
+            this.voxel = voxel;
+            this.block = block;
+            this.normal = normal;
+            this.velocity = velocity;
+            this.point = point;
+            this.overlap = overlap;
+        }
+
+        /// <summary>
+        /// Leaves every field at its default so a hit can be filled in afterwards.
+        /// </summary>
+        public TerrainColliderHit()
+        {
+        }
+
+    }
+}
