@@ -217,6 +217,14 @@ namespace Syravia.MathLib {
         }
 
         /// <summary>
+        /// Two independent values of the field, read at points far apart, e.g. as a warp offset.
+        /// </summary>
+        public UnityEngine.Vector2 Noise2(double x, double y)
+        {
+            return new UnityEngine.Vector2(Noise(x, y), Noise(x + 137.3, y + 271.9));
+        }
+
+        /// <summary>
         /// Eight 2D directions; Z is not read.
         /// </summary>
         static readonly Vector3i [] grad =

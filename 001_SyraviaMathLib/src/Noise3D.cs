@@ -338,5 +338,14 @@ namespace Syravia.MathLib
           // The result is scaled to return values in the interval [-1,1].
           return 32.0f * (n0 + n1 + n2 + n3);
         }
+
+        /// <summary>
+        /// Three independent values of the field, read at points far apart, e.g. as three cave
+        /// fields.
+        /// </summary>
+        public UnityEngine.Vector3 Noise3(double x, double y, double z)
+        {
+            return new UnityEngine.Vector3(Noise(x, y, z), Noise(x + 137.3, y + 271.9, z + 59.1), Noise(x + 311.7, y + 83.3, z + 197.5));
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace Syravia.MathLib
         }
 
         public Quaternion(float w)
-            : this(w, 0f, 0f, 0f)
+            : this(0f, 0f, 0f, w)
         {
         }
 
