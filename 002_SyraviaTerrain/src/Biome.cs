@@ -1,6 +1,6 @@
 using Syravia.Terrain.chunk;
 using Syravia.Terrain.generator;
-using Syravia.Terrain.utils;
+using Syravia.Terrain.util;
 using UnityEngine;
 
 namespace Syravia.Terrain

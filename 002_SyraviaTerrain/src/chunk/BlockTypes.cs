@@ -46,10 +46,10 @@ namespace Syravia.Terrain.chunk
 		public static readonly BlockType SpaceBrightSunlit = new BlockType("Space Bright Sun", false, false, false, false, false, true, new BlockLight?(BlockLight.TRANSPARENT), (byte)0, -1, -1, -1, -1, -1, -1, -1, new BlockLight?(new BlockLight(0, 0, 0, 15)), 0, 3, 3, 3, 3, BlockType.DigSound.Grass, false, false, BlockType.Shape.Cube, false, 0, 0f, 0f, false, false, false, false, true, false);
 
 		/// <summary>
-		/// Sod and ForgottenGrass are both built by SodBlock and differ only by name. They are
+		/// Sod and ForgottenGrass are both built by ForgottenSod and differ only by name. They are
 		/// distinct instances, so each gets its own id and its own byName entry.
 		/// </summary>
-		public static readonly BlockType Sod = new SodBlock("Grass");
+		public static readonly BlockType Sod = new ForgottenSod("Grass");
 
 		public static readonly BlockType SpaceSod = new SpaceSodBlock("Space Grass");
 
@@ -276,7 +276,7 @@ namespace Syravia.Terrain.chunk
 
 		public static readonly BlockType Unobtainium = new BlockType("Unobtainium", true, false, true, false, false, true, null, (byte)0, 39, -1, -1, -1, -1, -1, -1, new BlockLight?(new BlockLight(0, 0, 5, 0)), 2, 12, 33, 33, 23, BlockType.DigSound.Iron, true, false, BlockType.Shape.Cube, true, 0, 0f, 0f, false, false, false, true, false, false);
 
-		public static readonly BlockType ForgottenGrass = new SodBlock("Forgotten Grass");
+		public static readonly BlockType ForgottenGrass = new ForgottenSod("Forgotten Grass");
 
 		public static readonly BlockType Cryptonite = new BlockType("Cryptonite", true, false, true, false, false, true, null, (byte)0, 41, -1, -1, -1, -1, -1, -1, new BlockLight?(new BlockLight(0, 15, 0, 0)), 2, 14, 33, 33, 23, BlockType.DigSound.Glass, true, false, BlockType.Shape.Cube, true, 0, 0f, 0f, false, false, false, true, false, false);
 

@@ -1,4 +1,3 @@
-using Syravia.Logger;
 
 namespace Syravia.Terrain.chunk
 {

@@ -128,6 +128,8 @@ namespace Syravia.Terrain.chunk
         Umhi,
         Dreamcat,
         Screl,
-        Fuza
+        Fuza,
+        Butterfly,
+        Chick
     }
 }

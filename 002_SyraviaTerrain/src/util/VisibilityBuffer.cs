@@ -1,4 +1,3 @@
-using Syravia.Logger;
 using Syravia.Terrain.chunk;
 
 namespace Syravia.Terrain.util

@@ -1,0 +1,21 @@
+namespace Syravia.Terrain.chunk
+{
+    /// <summary>
+    /// A block with six textures that gives light of its own.
+    /// </summary>
+    public class GlowBlockType : BlockType
+    {
+        public GlowBlockType(string name, bool solid, bool liquid, bool diggable, bool scoopable, bool spawner, bool selfCull,
+            BlockLight? opacity, byte material, short topTexture, short bottomTexture, short leftTexture,
+            short rightTexture, short frontTexture, short backTexture, BlockLight? light, int physicalMaterial,
+            float strength, float shovelstrength, float axestrength, float hammerstrength, DigSound digSound,
+            bool connectToFence, bool interactive, Shape shape, bool visible, int model, float flamable, float burnEnergy,
+            bool cullOthers)
+            : base(name, solid, liquid, diggable, scoopable, spawner, selfCull, opacity, material, topTexture,
+                bottomTexture, leftTexture, rightTexture, frontTexture, backTexture, light, physicalMaterial, strength,
+                shovelstrength, axestrength, hammerstrength, digSound, connectToFence, interactive, shape, visible, model,
+                flamable, burnEnergy, cullOthers)
+        {
+        }
+    }
+}
