@@ -10,6 +10,7 @@ namespace Syravia.Terrain.collider
     /// </summary>
     public partial class AABBTerrainCollider : TerrainCollider
     {
+        public static readonly Dictionary<string, CuboidFace> CUBOID_FACES;
 
         /// <summary>
         /// Static ctor.

@@ -9,7 +9,7 @@ namespace Syravia.Terrain.collider
     /// Moves an axis-aligned box through the voxel world: it pushes the box out of overlaps, clips
     /// the motion at solid voxels and reports which sides were hit.
     /// </summary>
-    public class AABBTerrainCollider : TerrainCollider
+    public partial class AABBTerrainCollider : TerrainCollider
     {
 
         public AABB aabb;

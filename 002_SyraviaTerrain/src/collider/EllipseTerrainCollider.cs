@@ -15,6 +15,13 @@ namespace Syravia.Terrain.collider
 		}
 
 
+		/// <summary>
+		/// Nothing is kept between moves, so there is nothing to reset.
+		/// </summary>
+		public override void Reset()
+		{
+		}
+
 		private Vector3i MinVoxel(Vector3 pos1, Vector3 pos2)
 		{
 			var min = Vector3.Min(pos1, pos2);

@@ -1,5 +1,4 @@
 using Syravia.MathLib;
-using Syravia.Performance;
 using Syravia.Terrain.chunk;
 using UnityEngine;
 using CollisionFlags = UnityEngine.CollisionFlags;

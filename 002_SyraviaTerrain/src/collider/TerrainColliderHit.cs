@@ -9,6 +9,7 @@ namespace Syravia.Terrain.collider
         public Vector3i voxel; // voxel hit
         public Block block; // block at voxel
         public Vector3i normal; // normal of voxel
+        public Vector3 position; // where the body was headed when it hit
         public Vector3 velocity; // velocity while colliding with the voxel
         public Vector3 point; // point of collision
         /// <summary>
@@ -25,6 +26,15 @@ namespace Syravia.Terrain.collider
             this.velocity = velocity;
             this.point = point;
             this.overlap = overlap;
+        }
+
+        /// <summary>
+        /// The normal is rounded to the nearest whole vector.
+        /// </summary>
+        public TerrainColliderHit(Vector3i voxel, Block block, Vector3 normal, Vector3 position, Vector3 velocity, Vector3 point, bool overlap)
+            : this(voxel, block, new Vector3i((int)System.Math.Round(normal.x), (int)System.Math.Round(normal.y), (int)System.Math.Round(normal.z)), velocity, point, overlap)
+        {
+            this.position = position;
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Syravia.Logger;
 using Syravia.MathLib;
 using Syravia.Terrain.chunk;
 using Syravia.Terrain.util;
@@ -110,7 +109,7 @@ namespace Syravia.Terrain.generator
 
             SurfaceProperties area = mapGenerator.GetArea(xs,zs);
             // Określamy losowość struktury.
-            byte strip = prng.Hash2dByte(ixs, izs);
+            byte strip = prng.HashToByte(ixs, izs);
             if (area.volcanoOrCloud > 0) return;
             // Pobieramy ewentualną strukturę.
             Biome bfk = area.biome;
@@ -118,7 +117,7 @@ namespace Syravia.Terrain.generator
             // Jeżeli strukturą nie jest podziemna jaskina, lub step size jest nieznaczny, losujemy jej położenie względem parenta.
             if (cs == null) return;
             int yctr = 0;
-            byte dir = prng.Hash2dByte(ixs ^ 137, izs ^ 137);
+            byte dir = prng.HashToByte(ixs ^ 137, izs ^ 137);
             bool xflip = false;
             bool zflip = false;
             Vector3i sh0 = cs.Transform((sbyte)dir, xflip, zflip, cs.min);
@@ -129,8 +128,8 @@ namespace Syravia.Terrain.generator
             int zsh = (stepSize >> 1) + xm0.Z;
             int xshm = (size >> 1) - xm1.X;
             int zshm = (stepSize >> 1) - xm1.Z;
-            int xsp = prng.Hash2dByte(ixs ^ 67, izs ^ 67);
-            int zsp = prng.Hash2dByte(ixs ^ 97, izs ^ 97);
+            int xsp = prng.HashToByte(ixs ^ 67, izs ^ 67);
+            int zsp = prng.HashToByte(ixs ^ 97, izs ^ 97);
             // Maps the random byte 0..255 onto the range of offsets that keeps the rotated
             // bounding box inside the cell. Example: size 16, box x -2..3 gives xsh 6 and xshm 5,
             // so a byte of 128 gives (11*128 >> 8) - 6 = -1.
@@ -149,7 +148,7 @@ namespace Syravia.Terrain.generator
                     // are not placed at or above 411.
                     int dst = (area.height - area.depth) - (cs.max.Y - cs.min.Y) - 1;
                     if (dst < 0 || y1 > 410) return;
-                    yctr = prng.Hash2dByte(ixs ^ 71, izs ^ 71) * dst >> 8;
+                    yctr = prng.HashToByte(ixs ^ 71, izs ^ 71) * dst >> 8;
                     yss = (area.height - yctr) - cs.max.Y - 1;
                     break;
                 case Biome.WaterSurface:

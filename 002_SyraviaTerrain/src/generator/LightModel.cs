@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace Syravia.Terrain.generator
 {
-    public class LightModel
+    public class LightModel : ILightModel
     {
         private struct LightSegment
         {

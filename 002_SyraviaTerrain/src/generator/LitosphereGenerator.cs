@@ -1,7 +1,6 @@
 using UnityEngine;
 using Syravia.Terrain.chunk;
 using Syravia.MathLib;
-using Syravia.Logger;
 
 namespace Syravia.Terrain.generator
 {
@@ -166,7 +165,7 @@ namespace Syravia.Terrain.generator
 				{
 					// A 16-bit value built from two independent byte hashes (0..65535). It is
 					// compared with WebChance = 327, which gives about 1 in 200.
-					int spiderWebProb = (prng.Hash3dByte(x, y, z) << 8) + prng.Hash3dByte(y + 17, z + 17, x + 17);
+					int spiderWebProb = (prng.HashToByte(x, y, z) << 8) + prng.HashToByte(y + 17, z + 17, x + 17);
 					if (spiderWebProb >= 0 && spiderWebProb < WebChance)
 						return new Block(BlockTypes.SpiderWeb, MOBTypes.Spider);
 				}
@@ -186,8 +185,8 @@ namespace Syravia.Terrain.generator
 				// cell.
 				int sulfurProb = (int)((prng.HashToByte(xr + 10, yr + 10, zr + 10) << 8)
 					+ prng.HashToByte(zr, xr, yr)
-					+ (prng.Hash3dByte(y + 17, z + 17, x + 17) - 128) * 0.3f);
-				if (sulfurProb < SulphurChance && prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+					+ (prng.HashToByte(y + 17, z + 17, x + 17) - 128) * 0.3f);
+				if (sulfurProb < SulphurChance && prng.HashToByte(x + 31, z + 31, y + 31) < 60)
 					return new Block(BlockTypes.SulphureOre);
 			}
 
@@ -329,70 +328,70 @@ namespace Syravia.Terrain.generator
 			//------------------------------ ores
 			int orechance = (int)((prng.HashToByte(xr + 10, yr + 10, zr + 10) << 8)
 				+ prng.HashToByte(zr, xr, yr)
-				+ (prng.Hash3dByte(y + 17, z + 17, x + 17) - 128) * 0.3f);
+				+ (prng.HashToByte(y + 17, z + 17, x + 17) - 128) * 0.3f);
 
 			//-----------------------------------------------
 			// BEDROCK VEIN
 			//--------------  bedrock 
-			if (orechance >= 0 && orechance < 6 && prng.Hash3dByte(x + 27, z + 27, y + 27) < 90)
+			if (orechance >= 0 && orechance < 6 && prng.HashToByte(x + 27, z + 27, y + 27) < 90)
 				return new Block(BlockTypes.Unobtainium);
 			orechance -= 6;
 
 			//-----------------------------------------------
 			// GOLD
 			//--------------  gold
-			if (orechance >= 0 && orechance < GoldChance && prng.Hash3dByte(x + 27, z + 27, y + 27) < 90)
+			if (orechance >= 0 && orechance < GoldChance && prng.HashToByte(x + 27, z + 27, y + 27) < 90)
 				return new Block(BlockTypes.Gold);
 			orechance -= GoldChance;
 
 			//-----------------------------------------------
 			// IRON
 			//--------------  iron
-			if (orechance >= 0 && orechance < IronChance && prng.Hash3dByte(x + 31, z + 31, y + 31) < 90)
+			if (orechance >= 0 && orechance < IronChance && prng.HashToByte(x + 31, z + 31, y + 31) < 90)
 				return new Block(BlockTypes.Iron);
 			orechance -= IronChance;
 
 			//-----------------------------------------------
 			// COAL
 			//--------------  coal
-			if (orechance >= 0 && orechance < CoalChance && prng.Hash3dByte(x + 31, z + 31, y + 31) < 90)
+			if (orechance >= 0 && orechance < CoalChance && prng.HashToByte(x + 31, z + 31, y + 31) < 90)
 				return new Block(BlockTypes.CoalOre);
 			orechance -= CoalChance;
 
 			//-----------------------------------------------
 			// CRYSTALS BELOW y=-50
 			//--------------  deep crystals 
-			if (orechance >= 0 && orechance < RubyChance && y < -50 && prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+			if (orechance >= 0 && orechance < RubyChance && y < -50 && prng.HashToByte(x + 31, z + 31, y + 31) < 60)
 				return new Block(BlockTypes.RedCrystals);
 			orechance -= RubyChance;
 
-			if (orechance >= 0 && orechance < EmeraldChance && y < -50 && prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+			if (orechance >= 0 && orechance < EmeraldChance && y < -50 && prng.HashToByte(x + 31, z + 31, y + 31) < 60)
 				return new Block(BlockTypes.GreenFluorite);
 			orechance -= EmeraldChance;
 
-			if (orechance >= 0 && orechance < SaphireChance && y < -50 && prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+			if (orechance >= 0 && orechance < SaphireChance && y < -50 && prng.HashToByte(x + 31, z + 31, y + 31) < 60)
 				return new Block(BlockTypes.BlueCrystals);
 			orechance -= SaphireChance;
 
 			//-----------------------------------------------
 			// CRYSTALS ABOVE y=-50
 			//-------------- surface crystals
-			if (orechance >= 0 && orechance < RubyChanceSur && y >= -50 && prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+			if (orechance >= 0 && orechance < RubyChanceSur && y >= -50 && prng.HashToByte(x + 31, z + 31, y + 31) < 60)
 				return new Block(BlockTypes.RedCrystals);
 			orechance -= RubyChanceSur;
 
-			if (orechance >= 0 && orechance < EmeraldChanceSur && y >= -50 && prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+			if (orechance >= 0 && orechance < EmeraldChanceSur && y >= -50 && prng.HashToByte(x + 31, z + 31, y + 31) < 60)
 				return new Block(BlockTypes.GreenFluorite);
 			orechance -= EmeraldChanceSur;
 
-			if (orechance >= 0 && orechance < SaphireChanceSur && y >= -50 && prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+			if (orechance >= 0 && orechance < SaphireChanceSur && y >= -50 && prng.HashToByte(x + 31, z + 31, y + 31) < 60)
 				return new Block(BlockTypes.BlueCrystals);
 			orechance -= SaphireChanceSur;
 
 			//-----------------------------------------------
 			// MARBLE
 			//--------------  marble
-			if (orechance >= 0 && orechance < WebChance && prng.Hash3dByte(x + 31, z + 31, y + 31) < 90)
+			if (orechance >= 0 && orechance < WebChance && prng.HashToByte(x + 31, z + 31, y + 31) < 90)
 				return new Block(BlockTypes.MarbleBlock);
 			// The offset subtracted here must match the width of the slice tested just above it,
 			// or granite's range shifts.
@@ -401,7 +400,7 @@ namespace Syravia.Terrain.generator
 			//-----------------------------------------------
 			// GRANITE
 			//-------------- granite
-			if (orechance >= 0 && orechance < GraniteChance && prng.Hash3dByte(x + 31, z + 31, y + 31) < 90)
+			if (orechance >= 0 && orechance < GraniteChance && prng.HashToByte(x + 31, z + 31, y + 31) < 90)
 				return new Block(BlockTypes.Granite);
 			orechance -= GraniteChance;
 

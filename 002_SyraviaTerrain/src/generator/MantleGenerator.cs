@@ -133,7 +133,7 @@ namespace Syravia.Terrain.generator
 
             // lp is roughly hi*256 + lo plus a jitter of about ±38, so it spans about -38..65573;
             // a negative lp matches no band.
-            int lp = (int)((prng.HashToByte(xx + 10, yy + 10, zz + 10) << 8) + prng.HashToByte(zz, xx, yy) + ((prng.Hash3dByte(y+17, z+17, x+17) - 128) * 0.3f));
+            int lp = (int)((prng.HashToByte(xx + 10, yy + 10, zz + 10) << 8) + prng.HashToByte(zz, xx, yy) + ((prng.HashToByte(y+17, z+17, x+17) - 128) * 0.3f));
 
 
 
@@ -153,7 +153,7 @@ namespace Syravia.Terrain.generator
                     {
                         // Even inside a band, only about 90 of 256 per-block hashes place the ore,
                         // which thins out the clumps.
-                        if (prng.Hash3dByte(x + 27, z + 27, y + 27) < 90)
+                        if (prng.HashToByte(x + 27, z + 27, y + 27) < 90)
                         {
                             return new Block(BlockTypes.SulphureOre);
                         }
@@ -161,7 +161,7 @@ namespace Syravia.Terrain.generator
                     lp -= SulphurChance;
                     if (lp >= 0 && lp < UnobtainiumChance)
                     {
-                        if (prng.Hash3dByte(x + 27, z + 27, y + 27) < 90)
+                        if (prng.HashToByte(x + 27, z + 27, y + 27) < 90)
                         {
                             return new Block(BlockTypes.Unobtainium);
                         }
@@ -169,7 +169,7 @@ namespace Syravia.Terrain.generator
                     lp -= UnobtainiumChance;
                     if (lp >= 0 && lp < MysticaBlocklChance)
                     {
-                        if (prng.Hash3dByte(x + 27, z + 27, y + 27) < 90)
+                        if (prng.HashToByte(x + 27, z + 27, y + 27) < 90)
                         {
                             return new Block(BlockTypes.Granite);
                         }
@@ -183,7 +183,7 @@ namespace Syravia.Terrain.generator
                     }
                     if (lp >= 0 && lp < IronChance)//iron
                     {
-                        if (prng.Hash3dByte(x + 31, z + 31, y + 31) < 90)
+                        if (prng.HashToByte(x + 31, z + 31, y + 31) < 90)
                         {
                             return new Block(BlockTypes.Iron);
                         }
@@ -191,7 +191,7 @@ namespace Syravia.Terrain.generator
                     lp -= IronChance;
                     if (lp >= 0 && lp < CoalChance)//coal
                     {
-                        if (prng.Hash3dByte(x + 31, z + 31, y + 31) < 90)
+                        if (prng.HashToByte(x + 31, z + 31, y + 31) < 90)
                         {
                             return new Block(BlockTypes.CoalOre);
                         }
@@ -199,7 +199,7 @@ namespace Syravia.Terrain.generator
                     lp -= CoalChance;
                     if (lp >= 0 && lp < SaphireChance)//sapphire
                     {
-                        if (prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+                        if (prng.HashToByte(x + 31, z + 31, y + 31) < 60)
                         {
                             return new Block(BlockTypes.BlueCrystals);
                         }
@@ -207,7 +207,7 @@ namespace Syravia.Terrain.generator
                     lp -= SaphireChance;
                     if (lp >= 0 && lp < RubyChanceSur)//ruby
                     {
-                        if (prng.Hash3dByte(x + 31, z + 31, y + 31) < 60)
+                        if (prng.HashToByte(x + 31, z + 31, y + 31) < 60)
                         {
                             return new Block(BlockTypes.RedCrystals);
                         }

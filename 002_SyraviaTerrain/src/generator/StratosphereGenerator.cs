@@ -152,30 +152,30 @@
 			}
 
 			//creacion de mates y minerales de la plat. hasta -150
-			int val=(int)((prng.HashToByte(xf+10,yf+10,zf+10)<<8)+prng.HashToByte(zf,xf,yf)+(prng.Hash3dByte(y+17,z+17,x+17)-128)*0.3f);
+			int val=(int)((prng.HashToByte(xf+10,yf+10,zf+10)<<8)+prng.HashToByte(zf,xf,yf)+(prng.HashToByte(y+17,z+17,x+17)-128)*0.3f);
 			// todo lo que no siga en la lista, pierre.
-			if(val>=0 && val<GoldChance && prng.Hash3dByte(x+27,z+27,y+27)<90)
+			if(val>=0 && val<GoldChance && prng.HashToByte(x+27,z+27,y+27)<90)
 				return new Block(BlockTypes.Gold);
 			// Each step shifts val past the slot just tested, so later ores are checked against
 			// their own slot; reordering the checks changes every ore's range.
 			val-=GoldChance;
-			if(val>=0 && val<IronChance && prng.Hash3dByte(x+31,z+31,y+31)<90)
+			if(val>=0 && val<IronChance && prng.HashToByte(x+31,z+31,y+31)<90)
 				return new Block(BlockTypes.Iron);
 			val-=IronChance;
-			if(val>=0 && val< KryptoniteChance && prng.Hash3dByte(x+31,z+31,y+31)<90)
+			if(val>=0 && val< KryptoniteChance && prng.HashToByte(x+31,z+31,y+31)<90)
 				return new Block(BlockTypes.Cryptonite);
 			val-=KryptoniteChance;
-			if(val>=0 && val< KloriumChance && prng.Hash3dByte(x+31,z+31,y+31)<90)
+			if(val>=0 && val< KloriumChance && prng.HashToByte(x+31,z+31,y+31)<90)
 				return new Block(BlockTypes.Klorium);
 			val-=KloriumChance;
 			//Minerales
-			if(val>=0 && val< RubyChance && y<-50 && prng.Hash3dByte(x+31,z+31,y+31)<60)
+			if(val>=0 && val< RubyChance && y<-50 && prng.HashToByte(x+31,z+31,y+31)<60)
 				return new Block(BlockTypes.RedCrystals);
 		    val-=RubyChance;
-			if(val>=0 && val< EmeraldChance && y<-50 && prng.Hash3dByte(x+31,z+31,y+31)<60)
+			if(val>=0 && val< EmeraldChance && y<-50 && prng.HashToByte(x+31,z+31,y+31)<60)
 				return new Block(BlockTypes.GreenFluorite);
 		    val-=EmeraldChance;
-			if(val>=0 && val< SaphireChance && y<-50 && prng.Hash3dByte(x+31,z+31,y+31)<60)
+			if(val>=0 && val< SaphireChance && y<-50 && prng.HashToByte(x+31,z+31,y+31)<60)
 				return new Block(BlockTypes.BlueCrystals);
 		    val-=SaphireChance;
 
