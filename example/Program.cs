@@ -68,7 +68,7 @@ namespace Syravia.Example
             Console.WriteLine("body rests at {0} on voxel {1}, a {2} block", position.ToString("F2"), hitVoxel, world[hitVoxel].type.name);
 
             // A falling sand block drops one cell a tick until it settles.
-            int sx = 2, sy = height + 5, sz = 2;
+            int sx = 0, sy = height + 5, sz = 0;
             world[sx, sy, sz] = new Block(BlockTypes.Sand, 64);
             for (int tick = 0; tick < 100 && world[sx, sy, sz].data != 0; tick++)
             {
@@ -78,7 +78,7 @@ namespace Syravia.Example
                 if (world[sx, sy - 1, sz].type == BlockTypes.Sand && world[sx, sy - 1, sz].data != 0)
                     sy--;
             }
-            Console.WriteLine("sand dropped at ({0}, {1}, {0}) settled at ({0}, {2}, {0}) on {3}", sx, height + 5, sy, world[sx, sy - 1, sz].type.name);
+            Console.WriteLine("sand dropped at (0, {0}, 0) settled at (0, {1}, 0) on {2}", height + 5, sy, world[sx, sy - 1, sz].type.name);
         }
     }
 }
