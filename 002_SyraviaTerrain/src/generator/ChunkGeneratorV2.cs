@@ -335,7 +335,7 @@ namespace Syravia.Terrain.generator
             }
             
             // The light buffer is handed over uncompressed and is reset on the next call, so the
-            // chunk and the generator share it.
+            // chunk must not keep it.
             return new Chunk(x1, y1, z1, blocks, staticRunLengthX.compress(), staticRunLengthZ.compress(), staticLightRunLengthX,persisted) { empty = !notEmpty };
         }
 
