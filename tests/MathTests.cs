@@ -62,6 +62,7 @@ namespace Syravia.Tests
             Assert.True(Box.SweepTest(new Vector3i(1, 0, 0), new Vector3(0.7f, 0f, 0.5f), new Vector3(0.7f, 0f, 0.5f), ref c));
             Assert.True(c.overlap);
             Assert.Equal(AABB.West, c.face);
+            Assert.Equal(0.04f, c.sqrPenetration, 5);
 
             c = new AABB.Collision();
             Assert.True(Box.SweepTest(floor, new Vector3(0.5f, -0.5f, 0.5f), new Vector3(0.5f, 1f, 0.5f), ref c));
@@ -84,6 +85,10 @@ namespace Syravia.Tests
 
             Assert.Null(packet.CheckVoxel(voxel, new Vector3(0.5f, 3f, 0.5f), new Vector3(0.5f, -1f, 0.5f), 0.2f));
             Assert.Null(packet.CheckVoxel(voxel, new Vector3(5f, 3f, 5f), new Vector3(5f, -1f, 5f), 1f));
+            // The grown box is met at t = 0.25, the rounded edge and corner only at 0.40 and 0.46.
+            Assert.Null(packet.CheckVoxel(voxel, new Vector3(-1.5f, 2.5f, 0.5f), new Vector3(0.5f, 0.5f, 0.5f), 0.3f));
+            Assert.Null(packet.CheckVoxel(voxel, new Vector3(-1.5f, 2.5f, -1.5f), new Vector3(0.5f, 0.5f, 0.5f), 0.3f));
+            Assert.Equal(0.396f, packet.CheckVoxel(voxel, new Vector3(-1.5f, 2.5f, 0.5f), new Vector3(0.5f, 0.5f, 0.5f), 1f).t, 3);
 
             CollisionPacket.Collision overlap = packet.CheckVoxel(voxel, new Vector3(0.5f, 1.5f, 0.5f), new Vector3(0.5f, 1.5f, 0.5f), 1f);
             Assert.True(overlap.overlap);
@@ -100,6 +105,7 @@ namespace Syravia.Tests
             Assert.True(c.collides);
             Assert.Equal(1.0, c.normal.Y, 6);
             Assert.Equal(0.1f, c.force, 5);
+            Assert.Equal(new Vector3i(-2, 0, -1), new Capsule(new Vector3d(-1, 1.5, -0.5), 1, 0.5).MinAABB());
         }
 
         [Fact]
@@ -114,6 +120,9 @@ namespace Syravia.Tests
             Quaternion end = Quaternion.Slerp(Quaternion.one, q, 1f);
             Assert.Equal(q.w, end.w, 5);
             Assert.Equal(q.z, end.z, 5);
+            // Its float dot with itself rounds above 1.
+            Quaternion small = new Quaternion(0.14, new Vector3d(0, 0, 1));
+            Assert.True(Quaternion.Slerp(small, small, 0.5f) == small);
 
             double angle;
             Vector3d axis;

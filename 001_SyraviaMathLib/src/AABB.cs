@@ -339,10 +339,10 @@ namespace Syravia.MathLib {
                         face++;
                 }
                 
-                // min and max are offsets from from. end is the gap on minDim between pmin and the
-                // placed box side facing the centre.
+                // min and max are offsets from from. end is the gap on minDim between the cell face
+                // on the box's side and the placed box side facing the centre.
                 float end = cdir[minDim] > 0.0f ? min[minDim] : max[minDim];
-                end += from[minDim] - pmin[minDim];
+                end += from[minDim] - (o[minDim] + (cdir[minDim] > 0.0f ? 0.5f : -0.5f));
                 collision.sqrPenetration = end * end;
                 collision.face = face;
                 return true;

@@ -78,15 +78,15 @@ namespace Syravia.MathLib
         }
         
         /// <summary>
-        /// The (int) cast truncates toward zero, not toward negative infinity. For example, -0.5
-        /// becomes 0.
+        /// Rounds down, so the voxel holding the near edge is in the range. For example, -0.5
+        /// becomes -1.
         /// </summary>
         public Vector3i MinAABB()
         {
             return new Vector3i(
-                (int)(Center.X - Radius),
-                (int)(YLow - Radius),
-                (int)(Center.Z - Radius)
+                (int)System.Math.Floor(Center.X - Radius),
+                (int)System.Math.Floor(YLow - Radius),
+                (int)System.Math.Floor(Center.Z - Radius)
             );
         }
        

@@ -97,7 +97,7 @@ namespace Syravia.MathLib {
             Vector3 a = sc;
             Vector3 target = sc + d;
             // Corner region: Corner(highBits) is that corner, so test the three edges leaving it.
-            // A res above 1 means no hit.
+            // A res above 1 or above bestt means no hit.
             if (intersectionFlags == 7)
             {
                 float res = 2.0f;
@@ -107,7 +107,7 @@ namespace Syravia.MathLib {
                     res = Mathf.Min(t, res);
                 if (IntersectSegmentCapsule(a, target, b.Corner(highBits), b.Corner(highBits ^ (1 << 2)), 1, out t))
                     res = Mathf.Min(t, res);
-                if (res > 1.0f)
+                if (res > 1.0f || res > bestt)
                     return false;
                 t = res;
                 return true;
@@ -119,7 +119,7 @@ namespace Syravia.MathLib {
             }
             // Edge region, e.g. lowBits 1 and highBits 2 give the edge from (min.x, max.y, max.z)
             // to (min.x, max.y, min.z).
-            return IntersectSegmentCapsule(a, target, b.Corner(lowBits ^ 7), b.Corner(highBits), 1f, out t);
+            return IntersectSegmentCapsule(a, target, b.Corner(lowBits ^ 7), b.Corner(highBits), 1f, out t) && t <= bestt;
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Syravia.MathLib {
             for(int i = 0; i < perm.Length; i++)
                 perm[i] = (byte) i;
 
-            SHA1 sha1 = new SHA1CryptoServiceProvider();
+            using SHA1 sha1 = new SHA1CryptoServiceProvider();
             ASCIIEncoding encoding = new ASCIIEncoding();
             
             // Shuffle values

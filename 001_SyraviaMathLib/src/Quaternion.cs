@@ -335,8 +335,8 @@ namespace Syravia.MathLib
         /// </summary>
         public static Quaternion Slerp(Quaternion q1, Quaternion q2, float t)
         {
-            // Angle between the two quaternions
-            double angle = Math.Acos(q1.dot(q2));
+            // Angle between the two quaternions; a dot rounded above 1 counts as 1
+            double angle = Math.Acos(Math.Min(1.0, q1.dot(q2)));
 
             // If the angle is close to zero, then we can just return the quaternion
             if(angle < 0.0001) 
