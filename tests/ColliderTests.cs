@@ -136,5 +136,17 @@ namespace Syravia.Tests
             Assert.Equal(4f, end.y, 4);
             Assert.Equal(2f, end.z, 4);
         }
+
+        [Fact]
+        public void EllipseReportsTheWorldNormalAtTheWallsTopEdge()
+        {
+            CollisionFlags flags;
+            Ellipse().ClipMove(new Vector3(2.5f, 4.5f, 2.5f), new Vector3(4.5f, 2.5f, 2.5f), out flags);
+            Ellipse().ClipMove(new Vector3(3.8f, 3.6f, 2.5f), new Vector3(3.8f, 3.6f, 2.5f), out flags);
+            Assert.Equal(new Vector3i(4, 2, 2), hits[0].voxel);
+            Assert.Equal(new Vector3i(-1, 0, 0), hits[0].normal);
+            Assert.True(hits[1].overlap);
+            Assert.Equal(new Vector3i(-1, 1, 0), hits[1].normal);
+        }
     }
 }

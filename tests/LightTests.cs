@@ -79,6 +79,11 @@ namespace Syravia.Tests
             chunk[4, 5, 5] = new Block(BlockTypes.Rock);
             model.updateLight(chunk, new Dictionary<Vector3i, Block> { { new Vector3i(4, 5, 5), air } });
             Assert.Equal(new[] { 0, 0, 0, 0, 0, 0 }, CorridorSunlight(chunk));
+
+            air = chunk[7, 5, 5];
+            chunk[7, 5, 5] = new Block(BlockTypes.Candle);
+            model.updateLight(chunk, new Dictionary<Vector3i, Block> { { new Vector3i(7, 5, 5), air } });
+            Assert.Equal(14, chunk[8, 5, 5].light.R);
         }
     }
 }

@@ -133,10 +133,10 @@ namespace Syravia.Terrain.collider
 				{
 					collisionFlags |= CollisionFlags.Sides;
 				}
-				// A normal taken in ellipsoid space must be scaled by eRadius and renormalized
+				// A normal taken in ellipsoid space must be scaled by eRadiusInv and renormalized
 				// before it points the right way in world space.
 				var realHitNormal = hitNormal;
-				realHitNormal.Scale(collisionPacket.eRadius);
+				realHitNormal.Scale(collisionPacket.eRadiusInv);
 				realHitNormal.Normalize();
 				terrainHitCollision = new TerrainColliderHit(collision.voxel, world[collision.voxel.X, collision.voxel.Y, collision.voxel.Z], realHitNormal, Vector3.Scale(e3Origin, collisionPacket.eRadius), Vector3.Scale(eVelocity, collisionPacket.eRadius), Vector3.Scale(collision.intersectionPoint, collisionPacket.eRadius ), true);
 				if (_OnCollide != null)
@@ -189,7 +189,7 @@ namespace Syravia.Terrain.collider
 				collisionFlags |= CollisionFlags.Sides;
 			}
 			var fixedHitNormal = hitNormal;
-			fixedHitNormal.Scale(collisionPacket.eRadius);
+			fixedHitNormal.Scale(collisionPacket.eRadiusInv);
 			fixedHitNormal.Normalize();
 			terrainHitCollision = new TerrainColliderHit(collision.voxel, world[collision.voxel.X, collision.voxel.Y, collision.voxel.Z], fixedHitNormal, Vector3.Scale(e3Origin, collisionPacket.eRadius), Vector3.Scale(eVelocity, collisionPacket.eRadius), Vector3.Scale(collision.intersectionPoint, collisionPacket.eRadius), false);
 			if (_OnCollide != null)

@@ -40,7 +40,7 @@ namespace Syravia.Terrain.collider
         public SAPEndPoint(ushort boxId, Flag flags, float value)
         {
             this.boxId = boxId;
-            this.flags = flags;
+            this._flags = flags;
             this.value = FloatConverter.Encode(value);
         }
 

@@ -323,6 +323,10 @@ namespace Syravia.Terrain.generator
             try
             {
                 removeLight(chunk, prevs);
+                // New blocks that emit light are added as more sources after removal.
+                foreach (var lpos in prevs.Keys)
+                    if (chunk[lpos.X, lpos.Y, lpos.Z].light.canSpread())
+                        lightSources.Add(lpos);
                 runLight(chunk, lightSources);
             }
             catch (Exception ex)

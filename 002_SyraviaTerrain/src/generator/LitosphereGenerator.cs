@@ -522,13 +522,12 @@ namespace Syravia.Terrain.generator
 		private Block Biosphere(int x, int y, int z, ref SurfaceProperties area)
 		{
 			// floralProb and desertProb start equal, so both are 16-bit values (0..65535) built
-			// from the same two hashes. greensFlowerProb is shifted by only 5 bits, which gives a
-			// range of 0..8415.
+			// from the same two hashes.
 			int floralProb = prng.HashToByte(x + 10, z + 10) << 8;
 			int desertProb = prng.HashToByte(x + 10, z + 10) << 8;
 			int grass3dProb = prng.HashToByte(x + 10, z + 10) << 8;
 			int straightGrassProb = prng.HashToByte(x + 10, z + 10) << 8;
-			int greensFlowerProb = (prng.HashToByte(x, z) << 5);
+			int greensFlowerProb = (prng.HashToByte(x, z) << 8);
 			floralProb += prng.HashToByte(z, x);
 			desertProb += prng.HashToByte(z, x);
 			grass3dProb += prng.HashToByte(z + 10, x + 10);

@@ -351,12 +351,12 @@ namespace Syravia.Terrain.generator
 			// slower under the sea than it rises over land.
 			float teraltNeg= (teraltura<0) ? -teraltura*0.3f : teraltura;
 			
-			// Casts truncate toward zero; a sinkHole or volcanoOrCloud factor above 2.55 would not
-			// fit in a byte.
+			// Casts truncate toward zero; a lake below 0 gives no sinkHole, and a sinkHole or
+			// volcanoOrCloud factor above 2.55 would not fit in a byte.
 			return new SurfaceProperties{height= (short)teraltura,
 										 depth= (short)(-170f-teraltNeg),
 										 waterHeight= (short)waterheight,
-										 sinkHole= (byte)(lake*100),
+										 sinkHole= (byte)(Mathf.Max(lake,0)*100),
 										 volcanoOrCloud= (byte)(sinkhole*100),
 										 biome= bioma,
 										 temperature= (sbyte)temper};
