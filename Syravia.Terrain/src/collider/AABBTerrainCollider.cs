@@ -134,7 +134,7 @@ namespace Syravia.Terrain.collider
 
             
 
-            delta = ClipMovements2(origv,delta,ref collisionFlag);
+            delta = ClipMovements(origv,delta,ref collisionFlag);
 
             minCoord = Vector3i.Floor(origv + delta + aabb.min) + shift;
             maxCoord = Vector3i.Floor(origv + delta + aabb.max) + shift;
@@ -157,16 +157,16 @@ namespace Syravia.Terrain.collider
             Vector3 nextMax = orig + delta + aabb.max;
             Vector3i vmin = Vector3i.Floor(nextMin);
             Vector3i vmax = Vector3i.Floor(nextMax);
-            Block blc = world[lastHit.X, lastHit.Y, lastHit.Z];
+            Block block = world[lastHit.X, lastHit.Y, lastHit.Z];
             if(vmin.X <= origShifted.X && origShifted.X <= vmax.X &&
                 vmin.Y <= origShifted.Y && origShifted.Y <= vmax.Y && 
-                vmin.Z <= origShifted.Z && origShifted.Z <= vmax.Z && blc.IsSolid)
+                vmin.Z <= origShifted.Z && origShifted.Z <= vmax.Z && block.IsSolid)
             {
                 float nX = delta.x, nY  = delta.y, nZ = delta.z;
                 hit.normal = BlockFace.normal[lastHitFace];
                 hit.velocity = delta;
                 hit.overlap = false;
-                hit.block = blc;
+                hit.block = block;
                 switch(lastHitFace)
                 {
                 case BlockFace.xmax:
@@ -227,7 +227,6 @@ namespace Syravia.Terrain.collider
             xmax = xmax + shift.X;
             ymax = ymax + shift.Y;
             zmax = zmax + shift.Z;
-            bool result = false;
 
             hit.normal = BlockFace.normal[face];
             hit.velocity = vel;
@@ -252,7 +251,7 @@ namespace Syravia.Terrain.collider
                         }
                     }
 
-            return result;
+            return false;
         }
 
         /// <summary>
@@ -260,42 +259,42 @@ namespace Syravia.Terrain.collider
         /// which the leading face on each axis reaches the next voxel boundary. The axis that
         /// crosses first checks the layer of voxels it enters.
         /// </summary>
-        private Vector3 ClipMovements2(Vector3 orig,Vector3 delta,ref CollisionFlags collisionFlags)
+        private Vector3 ClipMovements(Vector3 orig,Vector3 delta,ref CollisionFlags collisionFlags)
         {
-            float originalX = orig.x + aabb.min.x;
-            float originalY = orig.y + aabb.min.y;
-            float originalZ = orig.z + aabb.min.z;
+            float boxMinX = orig.x + aabb.min.x;
+            float boxMinY = orig.y + aabb.min.y;
+            float boxMinZ = orig.z + aabb.min.z;
 
-            float originalemmaX = orig.x +  aabb.max.x;
-            float originalemmaY = orig.y +  aabb.max.y;
-            float originalemmaZ = orig.z +  aabb.max.z;
+            float boxMaxX = orig.x +  aabb.max.x;
+            float boxMaxY = orig.y +  aabb.max.y;
+            float boxMaxZ = orig.z +  aabb.max.z;
 
             int stepX = Math.Sign(delta.x);
             int stepY = Math.Sign(delta.y);
             int stepZ = Math.Sign(delta.z);
 
-            int x = Mathf.FloorToInt(originalX);
-            int y = Mathf.FloorToInt(originalY);
-            int z = Mathf.FloorToInt(originalZ);
+            int x = Mathf.FloorToInt(boxMinX);
+            int y = Mathf.FloorToInt(boxMinY);
+            int z = Mathf.FloorToInt(boxMinZ);
 
 
 
 
-            int emmaX = Mathf.FloorToInt(originalemmaX);
-            int emmaY = Mathf.FloorToInt(originalemmaY);
-            int emmaZ = Mathf.FloorToInt(originalemmaZ);
+            int maxX = Mathf.FloorToInt(boxMaxX);
+            int maxY = Mathf.FloorToInt(boxMaxY);
+            int maxZ = Mathf.FloorToInt(boxMaxZ);
 
             if (debug)
             {
-                Debug.Log(string.Format("({0:F5}, {1:F5}, {2:F5}) - ({3:F5}, {4:F5}, {5:F5}) delta ({6:F2}, {7:F2}, {8:F2})", originalX, originalY, originalZ, originalemmaX, originalemmaY, originalemmaZ, delta.x, delta.y, delta.z));
+                Debug.Log(string.Format("({0:F5}, {1:F5}, {2:F5}) - ({3:F5}, {4:F5}, {5:F5}) delta ({6:F2}, {7:F2}, {8:F2})", boxMinX, boxMinY, boxMinZ, boxMaxX, boxMaxY, boxMaxZ, delta.x, delta.y, delta.z));
                 Debug.Log(string.Format("step ({0}, {1}, {2})", stepX, stepY, stepZ));
             }
 
             // The boundary ahead: one past the max cell when moving in the positive direction, or
             // the min cell's lower edge when moving negative.
-            int eX = (stepX >= 0) ? (1 + emmaX) : x;
-            int eY = (stepY >= 0) ? (1 + emmaY) : y;
-            int eZ = (stepZ >= 0) ? (1 + emmaZ) : z;
+            int eX = (stepX >= 0) ? (1 + maxX) : x;
+            int eY = (stepY >= 0) ? (1 + maxY) : y;
+            int eZ = (stepZ >= 0) ? (1 + maxZ) : z;
 
 
 
@@ -306,11 +305,11 @@ namespace Syravia.Terrain.collider
             float tzMax = 1.0f;
 
             if (!Mathf.Approximately(delta.x, 0f))
-                txMax = (eX - ((stepX >= 0) ? originalemmaX : originalX)) / delta.x;
+                txMax = (eX - ((stepX >= 0) ? boxMaxX : boxMinX)) / delta.x;
             if (!Mathf.Approximately(delta.y, 0f))
-                tyMax = (eY - ((stepY >= 0) ? originalemmaY : originalY)) / delta.y;
+                tyMax = (eY - ((stepY >= 0) ? boxMaxY : boxMinY)) / delta.y;
             if (!Mathf.Approximately(delta.z, 0f))
-                tzMax = (eZ - ((stepZ >= 0) ? originalemmaZ : originalZ)) / delta.z;
+                tzMax = (eZ - ((stepZ >= 0) ? boxMaxZ : boxMinZ)) / delta.z;
 
 
             float txDelta = 10000.0f;
@@ -346,15 +345,15 @@ namespace Syravia.Terrain.collider
                     if (stepY >= 0)
                         y = Mathf.FloorToInt(newY + aabb.min.y);
                     else
-                        emmaY = Mathf.FloorToInt(newY + aabb.max.y);
+                        maxY = Mathf.FloorToInt(newY + aabb.max.y);
 
                     if (stepZ >= 0)
                         z = Mathf.FloorToInt(newZ + aabb.min.z);
                     else
-                        emmaZ = Mathf.FloorToInt(newZ + aabb.max.z);
+                        maxZ = Mathf.FloorToInt(newZ + aabb.max.z);
                     if(stepX >= 0)
                     {
-                        if (hasSolid(emmaX + 1, y, z, emmaX + 1, emmaY, emmaZ, BlockFace.xmax,delta))
+                        if (hasSolid(maxX + 1, y, z, maxX + 1, maxY, maxZ, BlockFace.xmax,delta))
                         {
                             // Motion on this axis is cut to the moment of contact minus 0.0001;
                             // setting t to 1 ends stepping on this axis.
@@ -364,14 +363,14 @@ namespace Syravia.Terrain.collider
                         }
                         else
                         {
-                            emmaX = emmaX + 1;
+                            maxX = maxX + 1;
                             x = Mathf.FloorToInt(orig.x + txMax * delta.x + aabb.min.x);
                             txMax = txMax + txDelta;
                         }
                     }
                     else
                     {
-                        if (hasSolid(x - 1, y, z, x - 1, emmaY, emmaZ,BlockFace.xmin, delta))
+                        if (hasSolid(x - 1, y, z, x - 1, maxY, maxZ,BlockFace.xmin, delta))
                         {
                             delta.x = delta.x * txMax + 0.0001f;                            
                             collisionFlags |= CollisionFlags.CollidedSides;
@@ -381,7 +380,7 @@ namespace Syravia.Terrain.collider
                         else
                         {
                             x = x - 1;
-                            emmaX = Mathf.FloorToInt(orig.x + txMax * delta.x + aabb.max.x);
+                            maxX = Mathf.FloorToInt(orig.x + txMax * delta.x + aabb.max.x);
                             txMax = txMax + txDelta;
                         }
                     }
@@ -394,15 +393,15 @@ namespace Syravia.Terrain.collider
                         if (stepX >= 0)
                             x = Mathf.FloorToInt(newX + aabb.min.x);
                         else
-                            emmaX = Mathf.FloorToInt(newX + aabb.max.x);
+                            maxX = Mathf.FloorToInt(newX + aabb.max.x);
 
                         if (stepZ >= 0)
                             z = Mathf.FloorToInt(newZ + aabb.min.z);
                         else
-                            emmaZ = Mathf.FloorToInt(newZ + aabb.max.z);
+                            maxZ = Mathf.FloorToInt(newZ + aabb.max.z);
                         if(stepY >= 0)
                         {
-                            if (hasSolid(x, emmaY + 1, z, emmaX, emmaY + 1, emmaZ,BlockFace.ymax, delta))
+                            if (hasSolid(x, maxY + 1, z, maxX, maxY + 1, maxZ,BlockFace.ymax, delta))
                             {
                                 delta.y = delta.y * tyMax - 0.0001f;
                                 collisionFlags |= CollisionFlags.CollidedAbove;
@@ -411,14 +410,14 @@ namespace Syravia.Terrain.collider
                             }
                             else
                             {
-                                emmaY = emmaY + 1;
+                                maxY = maxY + 1;
                                 y = Mathf.FloorToInt(orig.y + tyMax * delta.y + aabb.min.y);
                                 tyMax = tyMax + tyDelta;
                             }
                         }
                         else
                         {
-                            if (hasSolid(x, y - 1, z, emmaX, y - 1, emmaZ,BlockFace.ymin, delta))
+                            if (hasSolid(x, y - 1, z, maxX, y - 1, maxZ,BlockFace.ymin, delta))
                             {
                                 delta.y = delta.y * tyMax + 0.0001f;
                                 collisionFlags |= CollisionFlags.CollidedBelow;
@@ -428,7 +427,7 @@ namespace Syravia.Terrain.collider
                             else
                             {
                                 y = y - 1;
-                                emmaY = Mathf.FloorToInt(orig.y + tyMax * delta.y + aabb.max.y);
+                                maxY = Mathf.FloorToInt(orig.y + tyMax * delta.y + aabb.max.y);
                                 tyMax = tyMax + tyDelta;
                             }
                         }
@@ -440,15 +439,15 @@ namespace Syravia.Terrain.collider
                         if (stepX >= 0)
                             x = Mathf.FloorToInt(newX + aabb.min.x);
                         else
-                            emmaX = Mathf.FloorToInt(newX + aabb.max.x);
+                            maxX = Mathf.FloorToInt(newX + aabb.max.x);
 
                         if (stepY >= 0)
                             y = Mathf.FloorToInt(newY + aabb.min.y);
                         else
-                            emmaY = Mathf.FloorToInt(newY + aabb.max.y);
+                            maxY = Mathf.FloorToInt(newY + aabb.max.y);
                         if (stepZ >= 0)
                         {
-                            if (hasSolid(x, y, emmaZ + 1, emmaX, emmaY, emmaZ + 1,BlockFace.zmax, delta))
+                            if (hasSolid(x, y, maxZ + 1, maxX, maxY, maxZ + 1,BlockFace.zmax, delta))
                             {
                                 delta.z = delta.z * tzMax - 0.0001f;
                                 collisionFlags |= CollisionFlags.CollidedSides;
@@ -457,14 +456,14 @@ namespace Syravia.Terrain.collider
                             }
                             else
                             {
-                                emmaZ = emmaZ + 1;
+                                maxZ = maxZ + 1;
                                 z = Mathf.FloorToInt(orig.z + tzMax * delta.z + aabb.min.z);
                                 tzMax = tzMax + tzDelta;
                             }
                         }
                         else
                         {
-                            if (hasSolid(x, y, z - 1, emmaX, emmaY, z - 1,BlockFace.zmin, delta))
+                            if (hasSolid(x, y, z - 1, maxX, maxY, z - 1,BlockFace.zmin, delta))
                             {
                                 delta.z = delta.z * tzMax + (0.0001f);
                                 collisionFlags |= CollisionFlags.CollidedSides;
@@ -474,7 +473,7 @@ namespace Syravia.Terrain.collider
                             else
                             {
                                 z = z - 1;
-                                emmaZ = Mathf.FloorToInt(orig.z + tzMax * delta.z + aabb.max.z);
+                                maxZ = Mathf.FloorToInt(orig.z + tzMax * delta.z + aabb.max.z);
                                 tzMax = tzMax + tzDelta;
                             }
                         }
@@ -499,18 +498,18 @@ namespace Syravia.Terrain.collider
         /// </summary>
         private Vector3 OverlapPush(Vector3 orig,ref CollisionFlags collisionFlags)
         {
-            int originalX = Mathf.FloorToInt(orig.x + aabb.min.x);
-            int originalY = Mathf.FloorToInt(orig.y + aabb.min.y);
-            int originalZ = Mathf.FloorToInt(orig.z + aabb.min.z);
+            int minX = Mathf.FloorToInt(orig.x + aabb.min.x);
+            int minY = Mathf.FloorToInt(orig.y + aabb.min.y);
+            int minZ = Mathf.FloorToInt(orig.z + aabb.min.z);
 
-            int emmaX = Mathf.FloorToInt(orig.x + aabb.max.x);
-            int emmaY = Mathf.FloorToInt(orig.y + aabb.max.y);
-            int emmaZ = Mathf.FloorToInt(orig.z + aabb.max.z);
+            int maxX = Mathf.FloorToInt(orig.x + aabb.max.x);
+            int maxY = Mathf.FloorToInt(orig.y + aabb.max.y);
+            int maxZ = Mathf.FloorToInt(orig.z + aabb.max.z);
 
             Vector3 push = Vector3.zero;
-            for(int x = originalX;x <= emmaX;x++)
-                for(int y = originalY;y <= emmaY;y++)
-                    for(int z = originalZ; z <= emmaZ;z++)
+            for(int x = minX;x <= maxX;x++)
+                for(int y = minY;y <= maxY;y++)
+                    for(int z = minZ; z <= maxZ;z++)
                     {
                         if(world[x + shift.X, y + shift.Y, z + shift.Z].IsSolid)
                         {
@@ -518,16 +517,16 @@ namespace Syravia.Terrain.collider
                                 Debug.Log(string.Format("Found solid at {0},{1},{2}", x, y, z));
 
                             // For each solid voxel, px is the push needed along positive x to
-                            // clear it, and pemmaX the push needed along negative x; the smaller
+                            // clear it, and pmaxX the push needed along negative x; the smaller
                             // of the two is used.
                             float px = ((x + 1) - (orig.x+ aabb.min.x));
-                            float pemmaX = (x - (orig.x + aabb.max.x));
+                            float pmaxX = (x - (orig.x + aabb.max.x));
 
                             float py = (y + 1) - (orig.y + aabb.min.y);
-                            float pemmaY = y - (orig.y + aabb.max.y);
+                            float pmaxY = y - (orig.y + aabb.max.y);
                             
                             float pz = (z + 1) - (orig.z + aabb.min.z);
-                            float pemmaZ = z - (orig.z + aabb.max.z);
+                            float pmaxZ = z - (orig.z + aabb.max.z);
                             
                             
 
@@ -535,12 +534,12 @@ namespace Syravia.Terrain.collider
                             float pushy = py > 0 ? py : 0;
                             float pushz = pz > 0 ? pz : 0;
 
-                            if (pemmaX < 0 && pemmaX > -px)
-                                pushx = pemmaX;
-                            if (pemmaY < 0 && pemmaY > -py)
-                                pushy = pemmaY;
-                            if (pemmaZ < 0 && pemmaZ > -pz)
-                                pushz = pemmaZ;
+                            if (pmaxX < 0 && pmaxX > -px)
+                                pushx = pmaxX;
+                            if (pmaxY < 0 && pmaxY > -py)
+                                pushy = pmaxY;
+                            if (pmaxZ < 0 && pmaxZ > -pz)
+                                pushz = pmaxZ;
 
                             float absPushx = (pushx < 0) ? -pushx : pushx;
                             float absPushy = (pushy < 0) ? -pushy : pushy;
@@ -549,7 +548,7 @@ namespace Syravia.Terrain.collider
                             if (debug)
                             {
                                 Debug.Log(string.Format("Push1 is {0:F3},{1:F3},{2:F3}", px, py, pz));
-                                Debug.Log(string.Format("Push2 is {0:F3},{1:F3},{2:F3}", pemmaX, pemmaY, pemmaZ));
+                                Debug.Log(string.Format("Push2 is {0:F3},{1:F3},{2:F3}", pmaxX, pmaxY, pmaxZ));
                                 Debug.Log(string.Format("Push is {0:F3},{1:F3},{2:F3}", pushx, pushy, pushz));
                             }
                             // Only a real overlap on all three axes counts. It is resolved along

@@ -110,9 +110,8 @@ namespace Syravia.Terrain.collider
 			
 			// *** Collision occured ***
 			TerrainColliderHit terrainHitCollision;
-			// e3Origin holds the intended destination and is reported to listeners as the hit's
-			// position; destinationPoint starts at the origin and is what gets moved.
-			var e3Origin = e3Dest;
+			// e3Dest, the intended destination, is reported to listeners as the hit's position;
+			// destinationPoint starts at the origin and is what gets moved.
 			var destinationPoint = e3Orig;
 			var eVelocity = e3Dest - e3Orig;
 			var hitNormal = collision.sphereCenter - collision.intersectionPoint;
@@ -138,7 +137,7 @@ namespace Syravia.Terrain.collider
 				var realHitNormal = hitNormal;
 				realHitNormal.Scale(collisionPacket.eRadiusInv);
 				realHitNormal.Normalize();
-				terrainHitCollision = new TerrainColliderHit(collision.voxel, world[collision.voxel.X, collision.voxel.Y, collision.voxel.Z], realHitNormal, Vector3.Scale(e3Origin, collisionPacket.eRadius), Vector3.Scale(eVelocity, collisionPacket.eRadius), Vector3.Scale(collision.intersectionPoint, collisionPacket.eRadius ), true);
+				terrainHitCollision = new TerrainColliderHit(collision.voxel, world[collision.voxel.X, collision.voxel.Y, collision.voxel.Z], realHitNormal, Vector3.Scale(e3Dest, collisionPacket.eRadius), Vector3.Scale(eVelocity, collisionPacket.eRadius), Vector3.Scale(collision.intersectionPoint, collisionPacket.eRadius ), true);
 				if (_OnCollide != null)
 				{
 					_OnCollide(terrainHitCollision);
@@ -191,7 +190,7 @@ namespace Syravia.Terrain.collider
 			var fixedHitNormal = hitNormal;
 			fixedHitNormal.Scale(collisionPacket.eRadiusInv);
 			fixedHitNormal.Normalize();
-			terrainHitCollision = new TerrainColliderHit(collision.voxel, world[collision.voxel.X, collision.voxel.Y, collision.voxel.Z], fixedHitNormal, Vector3.Scale(e3Origin, collisionPacket.eRadius), Vector3.Scale(eVelocity, collisionPacket.eRadius), Vector3.Scale(collision.intersectionPoint, collisionPacket.eRadius), false);
+			terrainHitCollision = new TerrainColliderHit(collision.voxel, world[collision.voxel.X, collision.voxel.Y, collision.voxel.Z], fixedHitNormal, Vector3.Scale(e3Dest, collisionPacket.eRadius), Vector3.Scale(eVelocity, collisionPacket.eRadius), Vector3.Scale(collision.intersectionPoint, collisionPacket.eRadius), false);
 			if (_OnCollide != null)
 			{
 				_OnCollide(terrainHitCollision);
