@@ -11,8 +11,8 @@ namespace Syravia.Terrain.chunk
         /// </summary>
         public FireworksBlock(string name)
             : base(name, false, false, true, false, false, true,
-                new BlockLight?(BlockLight.TRANSPARENT), 0, -1, -1, -1, -1, -1,
-                -1, -1, new BlockLight?(), 2, 3.0f, 3.0f, 3.0f, 3.0f, DigSound.Wood, false, false, Shape.Model, true,
+                BlockLight.TRANSPARENT, 0, -1, -1, -1, -1, -1,
+                -1, -1, null, 2, 3.0f, 3.0f, 3.0f, 3.0f, DigSound.Wood, false, false, Shape.Model, true,
                 26, 0f, 0f, false, false, false, false, false, false)
         {
         }

@@ -12,8 +12,8 @@ namespace Syravia.Terrain.chunk
 
         public MoonSandBlock(string name)
             : base(name, true, false, true, false, false, true,
-                new BlockLight?(), 0, -1, 65, 64, 64, 64, 64, 64,
-                new BlockLight?(), 2, 10.0f, 1.0f, 10.0f, 10.0f, DigSound.Sand, true, false, Shape.Cube, true,
+                null, 0, -1, 65, 64, 64, 64, 64, 64,
+                null, 2, 10.0f, 1.0f, 10.0f, 10.0f, DigSound.Sand, true, false, Shape.Cube, true,
                 0, 0f, 0f, false, false, false, true, false, true)
         {
         }

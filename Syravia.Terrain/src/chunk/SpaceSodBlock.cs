@@ -7,7 +7,7 @@ namespace Syravia.Terrain.chunk
     {
         public SpaceSodBlock(string name)
             : base(name, true, false, true, false, false, true,
-                new BlockLight?(BlockLight.OPAQUE), 0, -1, 68, 66, 67, 67, 67, 67, new BlockLight?(new BlockLight(0, 0, 0, 0)),
+                BlockLight.OPAQUE, 0, -1, 68, 66, 67, 67, 67, 67, new BlockLight(0, 0, 0, 0),
                 1, 10f, 3f, 10f, 10f, DigSound.Grass, true, false, Shape.Cube, true,
                 0, 0f, 0f, false, false, false, true, false, false)
         {
@@ -34,27 +34,27 @@ namespace Syravia.Terrain.chunk
             {
                 // Side faces check the block diagonally below on that side; top and bottom faces
                 // return as they are.
-                case 4:
+                case (int)Direction.BACK_FACE:
                     lowerBlock = chunk[x, y - 1, z - 1];
                     break;
-                case 5:
+                case (int)Direction.FRONT_FACE:
                     lowerBlock = chunk[x, y - 1, z + 1];
                     break;
-                case 2:
+                case (int)Direction.LEFT_FACE:
                     lowerBlock = chunk[x - 1, y - 1, z];
                     break;
-                case 3:
+                case (int)Direction.RIGHT_FACE:
                     lowerBlock = chunk[x + 1, y - 1, z];
                     break;
                 default:
                     return surface;
             }
 
-            // An opaque block below-beside means terrain continues there, so the side uses surface
-            // 0 instead.
+            // An opaque block below-beside means terrain continues there, so the side uses the top
+            // surface instead.
             if (lowerBlock.Opacity == BlockLight.OPAQUE)
             {
-                surface = surfaces[0];
+                surface = surfaces[(int)Direction.TOP_FACE];
                 surface.Hue = chunk[x, y, z].data;
                 return surface;
             }

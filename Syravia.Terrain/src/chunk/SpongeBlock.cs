@@ -10,8 +10,8 @@ namespace Syravia.Terrain.chunk
         
         public SpongeBlock(string name)
             : base(name, true, false, true, false, false, true,
-                new BlockLight?(), 2, 75, -1, -1, -1, -1, -1, -1,
-                new BlockLight?(), 2, 3f, 3f, 3f, 3f, DigSound.Grass, true, false, Shape.Cube, true,
+                null, 2, 75, -1, -1, -1, -1, -1, -1,
+                null, 2, 3f, 3f, 3f, 3f, DigSound.Grass, true, false, Shape.Cube, true,
                 0, 0f, 0f, false, false, false, true, false, true)
         {
         }

@@ -10,8 +10,8 @@ namespace Syravia.Terrain.chunk
      
         public SwampBlock(string name)
             : base(name, false, true, false, true, false, true,
-                new BlockLight?(new BlockLight(0xF, 6 >> 1, 0xF, 6)), 2, 39, -1, -1, -1, -1, -1, -1,
-                new BlockLight?(), 2, 2f, 2f, 2f, 2f, DigSound.Liquid, false, false, Shape.Cube, true,
+                new BlockLight(15, 3, 15, 6), 2, 39, -1, -1, -1, -1, -1, -1,
+                null, 2, 2f, 2f, 2f, 2f, DigSound.Liquid, false, false, Shape.Cube, true,
                 0, 0f, 0f, false, false, false, false, false, true)
         {
         }
@@ -52,7 +52,7 @@ namespace Syravia.Terrain.chunk
 
                 // The source is set to 50 first and replaced afterwards by FlowOut when
                 // clearOnFlow is set, so the later write wins.
-                changes[new Vector3i(x, y, z)] = new Block(BlockTypes.Swamp, (byte) 50);
+                changes[new Vector3i(x, y, z)] = new Block(BlockTypes.Swamp, 50);
                 changes[new Vector3i(fx, fy, fz)] = new Block(BlockTypes.Swamp, energy);
 				if (clearOnFlow)
 				{
@@ -63,11 +63,11 @@ namespace Syravia.Terrain.chunk
 
         protected virtual void Flow(IWorld world, int x, int y, int z, System.Collections.Generic.Dictionary<Vector3i, Block> changes)
         {
-            Block water = world[x, y, z];
+            Block swamp = world[x, y, z];
             
 
             // Zero energy means still swamp that never flows.
-            if (water.data > 0) 
+            if (swamp.data > 0) 
             {
                 Block below = world[new Vector3i(x, y - 1, z)];
                 if (CanFlowThere(below.type)) 
@@ -80,7 +80,7 @@ namespace Syravia.Terrain.chunk
                 else
                 {
                     // Fast flow low energy blocks
-                    if (water.data >= 55) {
+                    if (swamp.data >= 55) {
                         FlowTo(world, x, y, z, x + 1, y, z, changes);
                         FlowTo(world, x, y, z, x - 1, y, z, changes);
                         FlowTo(world, x, y, z, x, y, z + 1, changes);

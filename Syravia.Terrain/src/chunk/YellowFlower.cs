@@ -9,8 +9,8 @@ namespace Syravia.Terrain.chunk
 
         public YellowFlower(string name)
             : base(name, false, false, true, false, true, true,
-                         new BlockLight?(new BlockLight(0xF, 6 >> 1, 0xF, 6)), 2, 3, -1, -1, -1, -1, -1, -1,
-                         new BlockLight?(), 2, 3, 3, 3, 3, DigSound.Grass, false, false, Shape.Cube, true,
+                         new BlockLight(15, 3, 15, 6), 2, 3, -1, -1, -1, -1, -1, -1,
+                         null, 2, 3, 3, 3, 3, DigSound.Grass, false, false, Shape.Cube, true,
                          0, 0f, 0f, false, false, false, false, false, false)
 
         { }
