@@ -147,10 +147,9 @@ namespace Syravia.MathLib
             gz0 = temp0 * z0;
 
             // t^4 * gradient, the term from differentiating the dot product.
-            float temp00 = n04;
-            hx0 = temp00 * g0.X;
-            hy0 = temp00 * g0.Y;
-            hz0 = temp00 * g0.Z;
+            hx0 = n04 * g0.X;
+            hy0 = n04 * g0.Y;
+            hz0 = n04 * g0.Z;
 
           }
 
@@ -168,10 +167,9 @@ namespace Syravia.MathLib
             gy1 = temp1 * y1;
             gz1 = temp1 * z1;
 
-            float temp11 = n14;
-            hx1 = temp11 * g1.X;
-            hy1 = temp11 * g1.Y;
-            hz1 = temp11 * g1.Z;
+            hx1 = n14 * g1.X;
+            hy1 = n14 * g1.Y;
+            hz1 = n14 * g1.Z;
           }
 
           float n02 = 0.6f-x2*x2-y2*y2-z2*z2;
@@ -187,10 +185,9 @@ namespace Syravia.MathLib
             gy2 = temp2 * y2;
             gz2 = temp2 * z2;
 
-            float temp22 = n24;
-            hx2 = temp22 * g2.X;
-            hy2 = temp22 * g2.Y;
-            hz2 = temp22 * g2.Z;
+            hx2 = n24 * g2.X;
+            hy2 = n24 * g2.Y;
+            hz2 = n24 * g2.Z;
           }
 
           float n03 = 0.6f-x3*x3-y3*y3-z3*z3;
@@ -206,10 +203,9 @@ namespace Syravia.MathLib
             gy3 = temp3 * y3;
             gz3 = temp3 * z3;
 
-            float temp33 = n34;
-            hx3 = temp33 * g3.X;
-            hy3 = temp33 * g3.Y;
-            hz3 = temp33 * g3.Z;
+            hx3 = n34 * g3.X;
+            hy3 = n34 * g3.Y;
+            hz3 = n34 * g3.Z;
           }
 
           // Compute derivative according to:
@@ -225,15 +221,13 @@ namespace Syravia.MathLib
           
           // value equals what Noise returns for the same input, because the corner math is
           // identical.
-          Value v = new Value
+          return new Value
           {
              dx = dnoise_dx * 32.0f,
              dy = dnoise_dy * 32.0f,
              dz = dnoise_dz * 32.0f,
              value =noise_out   
           };
-
-          return v;
         }
 
         // 3D simplex noise

@@ -48,9 +48,9 @@ namespace Syravia.Terrain.generator
             return -1;
         }
 
-        RLE3D staticRunLengthX = new RLE3D(32, 32, 32);
-        RLE3D staticRunLengthZ = new RLE3D(32, 32, 32);
-        LightRLE3D staticLightRunLengthX = new LightRLE3D(32, 32, 32);
+        RLE3D runLengthX = new RLE3D(32, 32, 32);
+        RLE3D runLengthZ = new RLE3D(32, 32, 32);
+        LightRLE3D lightRunLengthX = new LightRLE3D(32, 32, 32);
         /// <summary>
         /// Same fill order and light rules as the layered generator, but with no structures. The
         /// run-length buffers are shared, so one chunk is generated at a time.
@@ -59,9 +59,9 @@ namespace Syravia.Terrain.generator
         {
             Block[,,] blocks = new Block[32, 32, 32];
             
-            staticRunLengthX.Reset();
-            staticRunLengthZ.Reset();
-            staticLightRunLengthX.Reset();
+            runLengthX.Reset();
+            runLengthZ.Reset();
+            lightRunLengthX.Reset();
             int x2 = x1 + blocks.GetLength(0);
             int y2 = y1 + blocks.GetLength(1);
             int z2 = z1 + blocks.GetLength(2);
@@ -82,19 +82,19 @@ namespace Syravia.Terrain.generator
                         Block b = persistI.next();
                         if (b.id == BlockTypes.Unknown.id) b = get(x, y, z);
                         BlockType bt = b.type;
-                        staticRunLengthX.Add(yi, zi, b.id, 1);
-                        staticRunLengthZ.Add(xi, yi, b.id, 1);
+                        runLengthX.Add(yi, zi, b.id, 1);
+                        runLengthZ.Add(xi, yi, b.id, 1);
                         light -= (b.Opacity + 1);
                         light = light.max(b.light);
                         b.light = light;
-                        staticLightRunLengthX.Add(yi, zi, b.light, 1);
+                        lightRunLengthX.Add(yi, zi, b.light, 1);
                         blocks[xi, yi, zi] = b;
                         notEmpty |= bt.visible;
                     }
                 }
             }
 
-            return new Chunk(x1, y1, z1, blocks, staticRunLengthX.compress(), staticRunLengthZ.compress(), staticLightRunLengthX, persisted) { empty = !notEmpty };
+            return new Chunk(x1, y1, z1, blocks, runLengthX.compress(), runLengthZ.compress(), lightRunLengthX, persisted) { empty = !notEmpty };
         }
 
 

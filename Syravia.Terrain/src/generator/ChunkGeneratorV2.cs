@@ -82,7 +82,7 @@ namespace Syravia.Terrain.generator
 
         public float GetTerrainHeight(int x, int z)
         {
-            return (float)litosphereMapGenerator.GetArea(x, z).height;
+            return litosphereMapGenerator.GetArea(x, z).height;
         }
 
         /// <summary>
@@ -97,12 +97,10 @@ namespace Syravia.Terrain.generator
 
             int size = 1 << shift;
 
-            int stepSize = 1 << shift;
-
             // Cell centre. Because the cell index uses >> shift, this is only the centre when
             // x1+dx is aligned to the cell, which is true for the offsets used by PlaceStructures.
             int xs = (x1 + dx + (size >> 1));
-            int zs = (z1 + dz + (stepSize >> 1));
+            int zs = (z1 + dz + (size >> 1));
 
             int ixs = (x1 + dx >> shift) + 131 * layer;
             int izs = (z1 + dz >> shift) + 131 * layer;
@@ -112,8 +110,8 @@ namespace Syravia.Terrain.generator
             byte strip = prng.HashToByte(ixs, izs);
             if (area.volcanoOrCloud > 0) return;
             // Pobieramy ewentualną strukturę.
-            Biome bfk = area.biome;
-            CompressedStructure cs = structureIndex.Pick(ref bfk, layer, strip);
+            Biome biome = area.biome;
+            CompressedStructure cs = structureIndex.Pick(ref biome, layer, strip);
             // Jeżeli strukturą nie jest podziemna jaskina, lub step size jest nieznaczny, losujemy jej położenie względem parenta.
             if (cs == null) return;
             int yctr = 0;
@@ -125,9 +123,9 @@ namespace Syravia.Terrain.generator
             Vector3i xm0 = Vector3i.MinAxis(sh0, sh1);
             Vector3i xm1 = Vector3i.MaxAxis(sh0, sh1);
             int xsh = (size >> 1) + xm0.X;
-            int zsh = (stepSize >> 1) + xm0.Z;
+            int zsh = (size >> 1) + xm0.Z;
             int xshm = (size >> 1) - xm1.X;
-            int zshm = (stepSize >> 1) - xm1.Z;
+            int zshm = (size >> 1) - xm1.Z;
             int xsp = prng.HashToByte(ixs ^ 67, izs ^ 67);
             int zsp = prng.HashToByte(ixs ^ 97, izs ^ 97);
             // Maps the random byte 0..255 onto the range of offsets that keeps the rotated
@@ -140,7 +138,7 @@ namespace Syravia.Terrain.generator
             area = mapGenerator.GetArea(xss, zss);
             int yss = area.height;
             // Jeżeli jest to jaskinia, to losujemy jej pozycję oddzielnie.
-            switch (bfk)
+            switch (biome)
             {
                 case Biome.Cave:
                     // Free vertical room between the surface and the ground depth, minus the
@@ -169,7 +167,7 @@ namespace Syravia.Terrain.generator
                 case Biome.IceShallowSea:
                     // Compares the biome at the shifted position with the one picked at the cell
                     // centre, so the structure is skipped if it has moved out of its biome.
-                    if (area.biome != bfk) return;
+                    if (area.biome != biome) return;
                     break;
                 case Biome.Exosphere:
                 case Biome.ExosphereSpaceShips:
@@ -225,9 +223,9 @@ namespace Syravia.Terrain.generator
                 }
             }
         }
-        RLE3D staticRunLengthX = new RLE3D(32, 32, 32);
-        RLE3D staticRunLengthZ = new RLE3D(32, 32, 32);
-        LightRLE3D staticLightRunLengthX = new LightRLE3D(32, 32, 32);
+        RLE3D runLengthX = new RLE3D(32, 32, 32);
+        RLE3D runLengthZ = new RLE3D(32, 32, 32);
+        LightRLE3D lightRunLengthX = new LightRLE3D(32, 32, 32);
 
         /// <summary>
         /// Picks the generator pair and vertical offset for world height y1. Bands: y &gt;= 500
@@ -288,9 +286,9 @@ namespace Syravia.Terrain.generator
             // Must run before PlaceStructures, which uses the mapGenerator, groundGenerator and
             // yadj fields set here.
             CalculateLayer(y1,out groundGenerator, out mapGenerator, out yadj);
-            staticRunLengthX.Reset();
-            staticRunLengthZ.Reset();
-            staticLightRunLengthX.Reset();
+            runLengthX.Reset();
+            runLengthZ.Reset();
+            lightRunLengthX.Reset();
             int x2 = x1 + blocks.GetLength(0);
             int y2 = y1 + blocks.GetLength(1);
             int z2 = z1 + blocks.GetLength(2);
@@ -319,15 +317,15 @@ namespace Syravia.Terrain.generator
                         if (b.id == BlockTypes.Unknown.id) b = blocks[xi,yi,zi];
                         if (b.id == BlockTypes.Unknown.id) b = groundGenerator.GenerateBlock(x, y - yadj, z, ref area);
                         BlockType bt = b.type;
-                        staticRunLengthX.Add(yi, zi, b.id, 1);
-                        staticRunLengthZ.Add(xi, yi, b.id, 1);
+                        runLengthX.Add(yi, zi, b.id, 1);
+                        runLengthZ.Add(xi, yi, b.id, 1);
                         // Light falls from the top of the column downward within this chunk only,
                         // starting dark at y1. Each block dims it by its opacity plus one, and an
                         // emitting block can raise it again.
                         light -= (b.Opacity + 1);
                         light = light.max(b.light);
                         b.light = light;
-                        staticLightRunLengthX.Add(yi, zi, b.light, 1);
+                        lightRunLengthX.Add(yi, zi, b.light, 1);
                         blocks[xi, yi, zi] = b;
                         notEmpty |= bt.visible;
                     }
@@ -336,7 +334,7 @@ namespace Syravia.Terrain.generator
             
             // The light buffer is handed over uncompressed and is reset on the next call, so the
             // chunk must not keep it.
-            return new Chunk(x1, y1, z1, blocks, staticRunLengthX.compress(), staticRunLengthZ.compress(), staticLightRunLengthX,persisted) { empty = !notEmpty };
+            return new Chunk(x1, y1, z1, blocks, runLengthX.compress(), runLengthZ.compress(), lightRunLengthX,persisted) { empty = !notEmpty };
         }
 
 

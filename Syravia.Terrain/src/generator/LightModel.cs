@@ -309,7 +309,7 @@ namespace Syravia.Terrain.generator
                 removeLight(chunk, lpos, prev);
                 // A new block that emits light is added as one more source after removal.
                 if(curr.light.canSpread())
-                    lightSources.Add(new Vector3i(lpos.X, lpos.Y, lpos.Z));
+                    lightSources.Add(lpos);
                 runLight(chunk, lightSources);
             }
             catch (Exception ex)

@@ -78,8 +78,8 @@ namespace Syravia.Terrain.generator
 			l1+=0.02f;
 			if(l1<0)l1*=1.6f;
 			
-			double X=(double)x;
-			double Z=(double)z;
+			double X=x;
+			double Z=z;
 			
 			float volcan=noise.Noise(X*0.0045,Z*0.0045);
 			
