@@ -48,16 +48,16 @@ namespace Syravia.Terrain.generator
             return -1;
         }
 
-        RLE3D runLengthX = new RLE3D(32, 32, 32);
-        RLE3D runLengthZ = new RLE3D(32, 32, 32);
-        LightRLE3D lightRunLengthX = new LightRLE3D(32, 32, 32);
+        RLE3D runLengthX = new RLE3D(Chunk.Size, Chunk.Size, Chunk.Size);
+        RLE3D runLengthZ = new RLE3D(Chunk.Size, Chunk.Size, Chunk.Size);
+        LightRLE3D lightRunLengthX = new LightRLE3D(Chunk.Size, Chunk.Size, Chunk.Size);
         /// <summary>
         /// Same fill order and light rules as the layered generator, but with no structures. The
         /// run-length buffers are shared, so one chunk is generated at a time.
         /// </summary>
         public Chunk generate(int x1, int y1, int z1, ChunkPersistence persisted)
         {
-            Block[,,] blocks = new Block[32, 32, 32];
+            Block[,,] blocks = new Block[Chunk.Size, Chunk.Size, Chunk.Size];
             
             runLengthX.Reset();
             runLengthZ.Reset();

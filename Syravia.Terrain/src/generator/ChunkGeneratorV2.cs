@@ -223,9 +223,9 @@ namespace Syravia.Terrain.generator
                 }
             }
         }
-        RLE3D runLengthX = new RLE3D(32, 32, 32);
-        RLE3D runLengthZ = new RLE3D(32, 32, 32);
-        LightRLE3D lightRunLengthX = new LightRLE3D(32, 32, 32);
+        RLE3D runLengthX = new RLE3D(Chunk.Size, Chunk.Size, Chunk.Size);
+        RLE3D runLengthZ = new RLE3D(Chunk.Size, Chunk.Size, Chunk.Size);
+        LightRLE3D lightRunLengthX = new LightRLE3D(Chunk.Size, Chunk.Size, Chunk.Size);
 
         /// <summary>
         /// Picks the generator pair and vertical offset for world height y1. Bands: y &gt;= 500
@@ -282,7 +282,7 @@ namespace Syravia.Terrain.generator
         /// </summary>
         public Chunk generate(int x1, int y1, int z1, ChunkPersistence persisted)
         {
-            Block[,,] blocks = new Block[32,32,32];
+            Block[,,] blocks = new Block[Chunk.Size, Chunk.Size, Chunk.Size];
             // Must run before PlaceStructures, which uses the mapGenerator, groundGenerator and
             // yadj fields set here.
             CalculateLayer(y1,out groundGenerator, out mapGenerator, out yadj);
