@@ -29,7 +29,7 @@ namespace Syravia.Terrain.util
                     {
                         // Each opaque block starts a new run. Cells below the first opaque block
                         // fall into the run starting at z=0.
-                        if (chunk[x, y, z].type.cullOthers == true)
+                        if (chunk[x, y, z].type.cullOthers)
                         {
                             culled = z;
                         }
