@@ -225,7 +225,7 @@ namespace Syravia.Terrain.generator
 			
 			//hoyos			
 			float sinkhole=0; //sumideros
-			Noise2D.Value sio=noise.DNoise((double)(x*0.0021f),(double)(z*0.0021f));
+			Noise2D.Value sio=noise.DNoise(x*0.0021f,z*0.0021f);
 			if(-0.69f>sio.value)
 			{
 				// sio.value is below -0.69 here, so the divisor stays above 0.4 and siotmp is

@@ -103,7 +103,7 @@ using UnityEngine;
 			float sinkhole=0; //sumideros
 
 					//hoyos			
-			Noise2D.Value sio=noise.DNoise((double)(x*0.0021f),(double)(z*0.0021f));
+			Noise2D.Value sio=noise.DNoise(x*0.0021f,z*0.0021f);
 			if(-0.69f>sio.value)
 			{
 				float siotmp=1.0f/(sio.value+1.09f);
@@ -163,7 +163,7 @@ using UnityEngine;
 			return new SurfaceProperties{height= (short)mantelterr,
 										 depth=(short)rriu,
 										 waterHeight=(short)waterheight,
-										 sinkHole= (byte)0,
+										 sinkHole= 0,
 										 volcanoOrCloud=(byte)(sinkhole*100),
 										 biome=bioma,
 										 temperature= (sbyte)temper

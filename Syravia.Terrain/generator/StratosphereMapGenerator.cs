@@ -145,7 +145,7 @@ public class StratosphereMapGenerator : IMapGenerator
 		return new SurfaceProperties{height= (short)tmpres,
 									 depth=(short)n3,
 									 waterHeight=(short)waterheight,
-									 sinkHole= (byte)0,
+									 sinkHole= 0,
 									 volcanoOrCloud=(byte)(atollval),
 									 biome=bioma,
 									 temperature= (sbyte)temper
